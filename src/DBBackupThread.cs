@@ -30,8 +30,8 @@ namespace MvcDBSet
         {
             // An empty DBNames still yields one empty entry, so nTotal is never zero here and the
             // count shows 1.
-            string[] strDatabaseName        = strDBNames.Split(',');
-            int      nTotal                 = strDatabaseName.Length;
+            string[] strDBNameList          = strDBNames.Split(',');
+            int      nTotal                 = strDBNameList.Length;
             if (nTotal > 0)
             {
                 if (dShowCount != null)
@@ -39,7 +39,7 @@ namespace MvcDBSet
 
                 int nPos = 0;
                 SqlDTS dts = new SqlDTS(strServer, strUserName, strPassword);
-                foreach (string strDBName in strDatabaseName)
+                foreach (string strDBName in strDBNameList)
                 {
                     // Cancellation is checked only between databases; a backup already started
                     // runs to completion.
